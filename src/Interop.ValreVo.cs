@@ -5,12 +5,12 @@ namespace BraroVex {
     using System.Runtime.CompilerServices;
 
     /// <summary>
-    /// Dispatch-only event interface (InterfaceType 2 is InterfaceIsIDispatch): the server raises
+    /// Dispatch-only event interface: the server raises
     /// these by DispId through IDispatch::Invoke, so member order in this declaration does not
     /// matter but the DispId values must match the server's type library.
     /// </summary>
-    [InterfaceType(2)]
-    [TypeLibType(0x1000)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("C3ABD830-3002-4476-9932-C2664902C38C")]
     [ComImport()]
     public interface _DValreVoEvents {
